@@ -15,7 +15,9 @@ using TelbeVan.LoginScreen.V2;
 var context = args[0] == "boot"
     ? Device.Boot()
     : Device.Start(args[0], args.Length > 1 ? File.ReadAllText(args[1]) : null);
-Device.Print((context.StartedActivity ?? throw new InvalidOperationException("No activity was started")).ContentView, "");
+var activity = context.StartedActivity ?? throw new InvalidOperationException("No activity was started");
+Console.WriteLine(activity.GetType().Name);
+Device.Print(activity.ContentView, "  ");
 
 public static class Device
 {
