@@ -47,17 +47,6 @@ namespace TelbeVan.LoginScreen.V2
                 // A class starting 18:30 titled Yoga shows as "18.30 - YOGA".
                 view.FindViewById<TextView>(Resource.Id.schedule_item_title).Text = (item.Start.ToString("HH.mm") +" - "+ item.Title).ToUpper();
                 view.FindViewById<TextView>(Resource.Id.schedule_item_coach).Text = item.Instructor + " / " + item.Place;
-                if (string.IsNullOrEmpty(item.Color))
-                {                    
-                    // Default is black with the same 66 alpha as coloured rows.
-                    view.FindViewById<LinearLayout>(Resource.Id.schedule_item_view).SetBackgroundColor(Color.ParseColor("#66000000"));
-                }
-                else
-                {
-                    // Inserts alpha 66 (about 40% opacity) after the #, so #FF8800 becomes
-                    // #66FF8800. This expects a #RRGGBB value.
-                    view.FindViewById<LinearLayout>(Resource.Id.schedule_item_view).SetBackgroundColor(Color.ParseColor(item.Color.Replace("#","#66")));
-                }
 
                 RelativeLayout button = view.FindViewById<RelativeLayout>(Resource.Id.itemScheduleButtonLayout);
 
@@ -88,6 +77,19 @@ namespace TelbeVan.LoginScreen.V2
                     button.SetBackgroundColor(Color.ParseColor("#28a745"));
                     buttonText.Text = "Olet ilmoittautunut".ToUpper();
                     button.Enabled = false;
+                }
+
+                // The colour comes last, so one that does not parse leaves this row's button set.
+                if (string.IsNullOrEmpty(item.Color))
+                {                    
+                    // Default is black with the same 66 alpha as coloured rows.
+                    view.FindViewById<LinearLayout>(Resource.Id.schedule_item_view).SetBackgroundColor(Color.ParseColor("#66000000"));
+                }
+                else
+                {
+                    // Inserts alpha 66 (about 40% opacity) after the #, so #FF8800 becomes
+                    // #66FF8800. This expects a #RRGGBB value.
+                    view.FindViewById<LinearLayout>(Resource.Id.schedule_item_view).SetBackgroundColor(Color.ParseColor(item.Color.Replace("#","#66")));
                 }
 
             }

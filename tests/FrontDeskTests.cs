@@ -79,6 +79,7 @@ public class FrontDeskTests
         var classes = Start(new CustomerModel { Classes = new List<FitnessClassDisplayModel> {
             new FitnessClassDisplayModel { IsFull = full, IsBooked = booked, IsLoggedIn = loggedIn },
             new FitnessClassDisplayModel(),
+            new FitnessClassDisplayModel { IsFull = full, IsBooked = booked, IsLoggedIn = loggedIn, Color = "#66FF8800" },
         } }, Resource.Id.customer_classes);
 
         var row = classes.Adapter.GetView(0, null, classes);
@@ -88,5 +89,9 @@ public class FrontDeskTests
 
         Assert.Same(row, classes.Adapter.GetView(1, row, classes));
         Assert.Equal((Color.ParseColor("#28a745"), "ILMOITTAUDU", true), (button.BackgroundColor.Value, buttonText.Text, button.Enabled));
+
+        // A recycled row whose colour does not parse still shows its own class's button.
+        classes.Adapter.GetView(2, row, classes);
+        Assert.Equal((Color.ParseColor(color), text, enabled), (button.BackgroundColor.Value, buttonText.Text, button.Enabled));
     }
 }
