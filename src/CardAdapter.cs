@@ -41,7 +41,7 @@ namespace TelbeVan.LoginScreen.V2
             if (view == null)
             {
                 LayoutInflater inflater = LayoutInflater.From(context);
-                view = inflater.Inflate(TelbeVan.LoginScreen.V2.Resource.Layout.item_card, null);
+                view = inflater.Inflate(Resource.Layout.item_card, null);
             }
             
             try

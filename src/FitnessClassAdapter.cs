@@ -39,7 +39,7 @@ namespace TelbeVan.LoginScreen.V2
             if (view == null)
             {
                 LayoutInflater inflater = LayoutInflater.From(context);
-                view = inflater.Inflate(TelbeVan.LoginScreen.V2.Resource.Layout.item_schedule, null);
+                view = inflater.Inflate(Resource.Layout.item_schedule, null);
             }
 
             try
